@@ -1,0 +1,21 @@
+using std;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+
+namespace std
+{
+	[NativeCppClass]
+	[MiscellaneousBits(64)]
+	[DebugInfoInPDB]
+	internal struct NativeBlockB
+	{
+		/// <summary>
+		/// Copy-assignment operator; both pointers go to Module1.aaw unchanged, target first.
+		/// </summary>
+		[SpecialName]
+		public unsafe static void Assign(NativeBlockB* _Left, NativeBlockB* _Right)
+		{
+			Module1.aaw(_Left, _Right);
+		}
+	}
+}

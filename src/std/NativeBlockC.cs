@@ -1,0 +1,21 @@
+using std;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+
+namespace std
+{
+	[NativeCppClass]
+	[MiscellaneousBits(64)]
+	[DebugInfoInPDB]
+	internal struct NativeBlockC
+	{
+		/// <summary>
+		/// Copy-assignment operator; both pointers go to Module1.aav unchanged, target first.
+		/// </summary>
+		[SpecialName]
+		public unsafe static void Assign(NativeBlockC* _Left, NativeBlockC* _Right)
+		{
+			Module1.aav(_Left, _Right);
+		}
+	}
+}
