@@ -1,4 +1,3 @@
-using std;
 using System;
 using System.Runtime.InteropServices;
 
@@ -14,7 +13,7 @@ namespace MathWorks.MATLAB.NET.Utility
 		/// </summary>
 		public unsafe MWSparseMatrixUtil(IntPtr mxSparse)
 		{
-			m_pMXArray = (mxArray_tag*)(void*)mxSparse;
+			m_pMXArray = (mxArray_tag*)mxSparse;
 		}
 
 		/// <summary>
