@@ -25,17 +25,17 @@ internal static class Module1
 	[DllImport("libmx")]
 	public unsafe static extern void* mxGetImagData(mxArray_tag* pa);
 
-	public unsafe static Array rx(mxArray_tag* pa, bool real) => ToFull<double>(pa, real);
+	public unsafe static Array ToFullDouble(mxArray_tag* pa, bool real) => ToFull<double>(pa, real);
 
-	public unsafe static Array rw(mxArray_tag* pa, bool real) => ToFull<float>(pa, real);
+	public unsafe static Array ToFullSingle(mxArray_tag* pa, bool real) => ToFull<float>(pa, real);
 
-	public unsafe static Array rs(mxArray_tag* pa, bool real) => ToFull<byte>(pa, real);
+	public unsafe static Array ToFullByte(mxArray_tag* pa, bool real) => ToFull<byte>(pa, real);
 
-	public unsafe static Array rt(mxArray_tag* pa, bool real) => ToFull<short>(pa, real);
+	public unsafe static Array ToFullInt16(mxArray_tag* pa, bool real) => ToFull<short>(pa, real);
 
-	public unsafe static Array ru(mxArray_tag* pa, bool real) => ToFull<int>(pa, real);
+	public unsafe static Array ToFullInt32(mxArray_tag* pa, bool real) => ToFull<int>(pa, real);
 
-	public unsafe static Array rv(mxArray_tag* pa, bool real) => ToFull<long>(pa, real);
+	public unsafe static Array ToFullInt64(mxArray_tag* pa, bool real) => ToFull<long>(pa, real);
 
 	public unsafe static void aaw(NativeBlockB* _Left, NativeBlockB* _Right)
 	{

@@ -25,17 +25,17 @@ namespace MathWorks.MATLAB.NET.Utility
 			switch (Module1.mxGetClassID(m_pMXArray))
 			{
 			case 6:
-				return Module1.rx(m_pMXArray, real);
+				return Module1.ToFullDouble(m_pMXArray, real);
 			case 7:
-				return Module1.rw(m_pMXArray, real);
+				return Module1.ToFullSingle(m_pMXArray, real);
 			case 9:
-				return Module1.rs(m_pMXArray, real);
+				return Module1.ToFullByte(m_pMXArray, real);
 			case 10:
-				return Module1.rt(m_pMXArray, real);
+				return Module1.ToFullInt16(m_pMXArray, real);
 			case 12:
-				return Module1.ru(m_pMXArray, real);
+				return Module1.ToFullInt32(m_pMXArray, real);
 			case 14:
-				return Module1.rv(m_pMXArray, real);
+				return Module1.ToFullInt64(m_pMXArray, real);
 			default:
 				return null;
 			}
