@@ -37,12 +37,12 @@ internal static class Module1
 
 	public unsafe static Array ToFullInt64(mxArray_tag* pa, bool real) => ToFull<long>(pa, real);
 
-	public unsafe static void aaw(NativeBlockB* _Left, NativeBlockB* _Right)
+	public unsafe static void Assign(NativeBlockB* _Left, NativeBlockB* _Right)
 	{
 		*_Left = *_Right;
 	}
 
-	public unsafe static void aav(NativeBlockC* _Left, NativeBlockC* _Right)
+	public unsafe static void Assign(NativeBlockC* _Left, NativeBlockC* _Right)
 	{
 		*_Left = *_Right;
 	}

@@ -10,12 +10,12 @@ namespace std
 	internal struct NativeBlockB
 	{
 		/// <summary>
-		/// Copy-assignment operator; both pointers go to Module1.aaw unchanged, target first.
+		/// Copy-assignment operator; both pointers go to Module1.Assign unchanged, target first.
 		/// </summary>
 		[SpecialName]
 		public unsafe static void Assign(NativeBlockB* _Left, NativeBlockB* _Right)
 		{
-			Module1.aaw(_Left, _Right);
+			Module1.Assign(_Left, _Right);
 		}
 	}
 }

@@ -10,12 +10,12 @@ namespace std
 	internal struct NativeBlockC
 	{
 		/// <summary>
-		/// Copy-assignment operator; both pointers go to Module1.aav unchanged, target first.
+		/// Copy-assignment operator; both pointers go to Module1.Assign unchanged, target first.
 		/// </summary>
 		[SpecialName]
 		public unsafe static void Assign(NativeBlockC* _Left, NativeBlockC* _Right)
 		{
-			Module1.aav(_Left, _Right);
+			Module1.Assign(_Left, _Right);
 		}
 	}
 }
